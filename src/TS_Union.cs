@@ -49,6 +49,9 @@ namespace org {
 
 				public System.Double GetdoubleVal() { return (System.Double)Get(org.asam.ods.DataType.DT_DOUBLE); }
 				public void SetdoubleVal(System.Double val) { Set(org.asam.ods.DataType.DT_DOUBLE, val); }
+
+				public System.Int32 GetenumVal() { return (System.Int32)Get(org.asam.ods.DataType.DT_ENUM); }
+				public void SetenumVal(System.Int32 val) { Set(org.asam.ods.DataType.DT_ENUM, val); }
 			}
 		}
 	}

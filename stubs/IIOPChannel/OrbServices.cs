@@ -198,6 +198,16 @@ namespace omg.org.CORBA
                 }
                 return copy;
             }
+            if (toClient && type.IsValueType && !type.IsPrimitive && !type.IsEnum && valueType != type)
+            {
+                // a servant's own form of a struct: its properties fill the struct's fields by name
+                object mapped = Activator.CreateInstance(type);
+                foreach (FieldInfo field in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
+                {
+                    field.SetValue(mapped, Pass(valueType.GetProperty(field.Name).GetValue(value, null), field.FieldType, true));
+                }
+                return mapped;
+            }
             if (valueType.IsValueType && !valueType.IsPrimitive && !valueType.IsEnum)
             {
                 foreach (FieldInfo field in valueType.GetFields(BindingFlags.Public | BindingFlags.Instance))
