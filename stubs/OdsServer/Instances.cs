@@ -36,12 +36,6 @@ namespace OdsServer
         public void destroy() { }
         public T_LONGLONG compare(InstanceServant compIeObj) { return T(Id.CompareTo(compIeObj.Id)); }
 
-        public void setName(string iaName)
-        {
-            _store.CheckWrite();
-            Values["name"] = iaName;
-        }
-
         public NameValueUnit getValue(string attrName)
         {
             foreach (NameValueUnit attribute in _instanceAttributes.Where(a => a.valName == attrName))

@@ -15,9 +15,6 @@ namespace OdsServer
         public DataType Type = DataType.DT_UNKNOWN;
         public readonly List<object> Values = new List<object>();
         private bool _independent;
-        private bool _scaling;
-        private string _formula = "";
-        private int _sequenceRepresentation;
         private TS_Union _generationParameters = new TS_Union();
 
         public ColumnServant(string name, string unit) : base(typeof(Column))
@@ -28,17 +25,9 @@ namespace OdsServer
 
         public string getName() { return Name; }
         public string getUnit() { return _unit; }
-        public void setUnit(string unit) { _unit = unit; }
-        public string getFormula() { return _formula; }
-        public void setFormula(string formula) { _formula = formula; }
         public bool isIndependent() { return _independent; }
         public void setIndependent(bool independent) { _independent = independent; }
-        public bool isScaling() { return _scaling; }
-        public void setScaling(bool scaling) { _scaling = scaling; }
         public DataType getDataType() { return Type; }
-        public DataType getRawDataType() { return Type; }
-        public int getSequenceRepresentation() { return _sequenceRepresentation; }
-        public void setSequenceRepresentation(int sequenceRepresentation) { _sequenceRepresentation = sequenceRepresentation; }
         public TS_Union getGenerationParameters() { return _generationParameters; }
         public void setGenerationParameters(TS_Union generationParameters) { _generationParameters = generationParameters; }
         public void destroy() { }
@@ -109,7 +98,6 @@ namespace OdsServer
         public object[] getColumns(string colPattern) { return _subMatrix.getColumns(colPattern); }
         public string[] listColumns(string colPattern) { return _subMatrix.listColumns(colPattern); }
         public object[] getIndependentColumns(string colPattern) { return Columns.Where(c => c.isIndependent() && Like(colPattern, c.Name)).ToArray(); }
-        public string[] listIndependentColumns(string colPattern) { return Columns.Where(c => c.isIndependent() && Like(colPattern, c.Name)).Select(c => c.Name).ToArray(); }
 
         private ColumnServant Column(string name)
         {
@@ -147,12 +135,6 @@ namespace OdsServer
             Own(col).Write(_set, startPoint, value);
         }
 
-        public void removeValueVector(ColumnServant col, int startPoint, int count)
-        {
-            Own(col).CheckRange(startPoint, count);
-            col.Values.RemoveRange(startPoint, count);
-        }
-
         public NameValueSeqUnit[] getValue(object[] columns, int startPoint, int count)
         {
             return columns.Cast<ColumnServant>().Select(c => new NameValueSeqUnit(c.Name, Own(c).Read(startPoint, count), c.getUnit())).ToArray();
@@ -181,16 +163,6 @@ namespace OdsServer
             {
                 object item = Value(point.value.u);
                 Column(point.valName).Write(_set, meaPoint, Values(point.value.u.Discriminator, new List<object> { item }));
-            }
-        }
-
-        public void removeValueMeaPoint(string[] columnNames, int meaPoint, int count)
-        {
-            foreach (string name in columnNames)
-            {
-                ColumnServant column = Column(name);
-                column.CheckRange(meaPoint, count);
-                column.Values.RemoveRange(meaPoint, count);
             }
         }
     }

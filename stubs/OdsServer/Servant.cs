@@ -179,10 +179,5 @@ namespace OdsServer
             _next += batch.Length;
             return batch;
         }
-
-        public void reset()
-        {
-            _next = 0;
-        }
     }
 }
