@@ -233,8 +233,8 @@ namespace Example
             query.prepareQuery(parameters);
             query.executeQuery(parameters);
             NameValueUnitSequenceIterator rows = query.getTableRows();
-            NameValueSeqUnit names0 = rows.nextOne();
-            Console.WriteLine($"  executeQuery: {query.getStatus()}, {query.getInstances().getCount()} instances, {names0.valName}: {Show(names0.value)}; its evaluator answers {query.getQueryEvaluator().getTable("SELECT name FROM Test", parameters)[0].valName}");
+            NameValueSeqUnit nameColumn = rows.nextOne();
+            Console.WriteLine($"  executeQuery: {query.getStatus()}, {query.getInstances().getCount()} instances, {nameColumn.valName}: {Show(nameColumn.value)}; its evaluator answers {query.getQueryEvaluator().getTable("SELECT name FROM Test", parameters)[0].valName}");
             var byName = new QueryStructureExt(new[] { new SelAIDNameUnitId(new AIDName(Id(MeasurementAid), "name"), Id(0), AggrFunc.NONE) }, new[] { new SelOrder(new AIDName(Id(MeasurementAid), "name"), false) });
             ResultSetExt pages = access.getInstancesExt(byName, 1)[0];
             ElemResultSetExtSeqIterator rest = pages.restElems;
@@ -299,54 +299,27 @@ namespace Example
             return ((long)value.high << 32) | (uint)value.low;
         }
 
-        private static TS_Value Text(string text)
+        private static TS_Value Value(Action<TS_Union> set)
         {
             var union = new TS_Union();
-            union.SetstringVal(text);
+            set(union);
             return new TS_Value(union, 15);
         }
 
-        private static TS_Value Long(int value)
-        {
-            var union = new TS_Union();
-            union.SetlongVal(value);
-            return new TS_Value(union, 15);
-        }
-
-        private static TS_Value Double(double value)
-        {
-            var union = new TS_Union();
-            union.SetdoubleVal(value);
-            return new TS_Value(union, 15);
-        }
-
-        private static TS_Value Enumerated(int item)
-        {
-            var union = new TS_Union();
-            union.SetenumVal(item);
-            return new TS_Value(union, 15);
-        }
-
-        private static TS_ValueSeq Texts(params string[] texts)
+        private static TS_ValueSeq Values(Action<TS_UnionSeq> set, int count)
         {
             var union = new TS_UnionSeq();
-            union.SetstringVal(texts);
-            return new TS_ValueSeq(union, texts.Select(t => (short)15).ToArray());
+            set(union);
+            return new TS_ValueSeq(union, Enumerable.Repeat((short)15, count).ToArray());
         }
 
-        private static TS_ValueSeq Doubles(params double[] values)
-        {
-            var union = new TS_UnionSeq();
-            union.SetdoubleVal(values);
-            return new TS_ValueSeq(union, values.Select(v => (short)15).ToArray());
-        }
-
-        private static TS_ValueSeq Ids(params T_LONGLONG[] ids)
-        {
-            var union = new TS_UnionSeq();
-            union.SetlonglongVal(ids);
-            return new TS_ValueSeq(union, ids.Select(i => (short)15).ToArray());
-        }
+        private static TS_Value Text(string text) { return Value(u => u.SetstringVal(text)); }
+        private static TS_Value Long(int value) { return Value(u => u.SetlongVal(value)); }
+        private static TS_Value Double(double value) { return Value(u => u.SetdoubleVal(value)); }
+        private static TS_Value Enumerated(int item) { return Value(u => u.SetenumVal(item)); }
+        private static TS_ValueSeq Texts(params string[] texts) { return Values(u => u.SetstringVal(texts), texts.Length); }
+        private static TS_ValueSeq Doubles(params double[] values) { return Values(u => u.SetdoubleVal(values), values.Length); }
+        private static TS_ValueSeq Ids(params T_LONGLONG[] ids) { return Values(u => u.SetlonglongVal(ids), ids.Length); }
 
         private static AIDNameValueSeqUnitId Column(long aid, string name, TS_ValueSeq values)
         {

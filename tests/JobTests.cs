@@ -129,9 +129,10 @@ namespace Tests
             Assert.Equal(new[] { Id(runs[0].iid) }, access.getRelInst(tests[0], "measurements").Select(Id));
             var query = new QueryStructureExt(new[] { new SelAIDNameUnitId(new AIDName(Id(1), "speed"), Id(0), AggrFunc.MAX) }, new SelOrder[0]);
             Assert.Equal(1e6, access.getInstancesExt(query, 0)[0].firstElems[0].values[0].value.u.GetdoubleVal().Single());
-            access.setElementRights(Id(1), session.getUser().getId(), 7, RightsSet.SET_RIGHT);
-            access.setElementRights(Id(1), session.getUser().getId(), 2, RightsSet.REMOVE_RIGHT);
-            Assert.Equal(5, access.getElementRights(Id(1)).Single(a => Id(a.usergroupId) == Id(session.getUser().getId())).rights);
+            T_LONGLONG user = session.getUser().getId();
+            access.setElementRights(Id(1), user, 7, RightsSet.SET_RIGHT);
+            access.setElementRights(Id(1), user, 2, RightsSet.REMOVE_RIGHT);
+            Assert.Equal(5, access.getElementRights(Id(1)).Single(a => Id(a.usergroupId) == Id(user)).rights);
         }
 
         [Fact]

@@ -11,7 +11,7 @@ namespace OdsServer
     public sealed class ColumnServant : Servant
     {
         public readonly string Name;
-        private string _unit;
+        private readonly string _unit;
         public DataType Type = DataType.DT_UNKNOWN;
         public readonly List<object> Values = new List<object>();
         private bool _independent;
