@@ -143,6 +143,8 @@ namespace Tests
             session.startTransaction();
             ElemId test = access.insertInstances(new[] { Column(1, "name", "job7") })[0];
             access.setRelInst(test, "measurements", access.insertInstances(new[] { Column(2, "name", "job7 run") }).Select(r => r.iid).ToArray(), SetType.APPEND);
+            ElemId nameless = access.insertInstances(new[] { new AIDNameValueSeqUnitId(new AIDName(Id(1), "speed"), Id(0), Values(u => u.SetdoubleVal(new[] { 1.0 }), 1)) })[0];
+            access.setRelInst(nameless, "measurements", access.insertInstances(new[] { Column(2, "name", "job7 nameless run") }).Select(r => r.iid).ToArray(), SetType.APPEND);
             InstanceElement instance = session.createQueryEvaluator().getInstances("SELECT name FROM Test WHERE name = 'job7'", new NameValue[0]).nextOne();
             instance.setValue(new NameValueUnit("speed", Value(u => u.SetdoubleVal(12)), "km/h"));
             session.commitTransaction();
@@ -151,6 +153,8 @@ namespace Tests
             InstanceElement run = instance.getRelatedInstances(instance.getApplicationElement().getAllRelations()[0], "*").nextOne();
             Assert.Equal("job7 run", run.upcastMeasurement().getName());
             Assert.Equal(new[] { "job7 run" }, instance.listRelatedInstancesByRelationship(Relationship.CHILD, "*").nextN(5));
+            InstanceElement namelessRun = session.createQueryEvaluator().getInstances("SELECT name FROM Measurement WHERE name = 'job7 nameless run'", new NameValue[0]).nextOne();
+            Assert.Equal(1, namelessRun.getRelatedInstancesByRelationship(Relationship.FATHER, "*").getCount());
         }
 
         [Fact]
@@ -166,6 +170,11 @@ namespace Tests
             matrix.setValueVector(time, SetType.APPEND, 0, Values(u => u.SetdoubleVal(new[] { 0.0, 1, 2 }), 3));
             matrix.setValueMeaPoint(SetType.UPDATE, 1, new[] { new NameValue("time", Value(u => u.SetdoubleVal(5))) });
             Assert.Equal(new[] { 5.0, 2 }, matrix.getValueVector(time, 1, 2).u.GetdoubleVal());
+            TS_Value undefined = Value(u => u.SetdoubleVal(7));
+            undefined.flag = 0;
+            matrix.setValueMeaPoint(SetType.UPDATE, 2, new[] { new NameValue("time", undefined) });
+            Assert.Equal(new short[] { 15, 0 }, matrix.getValueVector(time, 1, 2).flag);
+            Assert.Equal(ErrorCode.AO_INVALID_COUNT, Assert.Throws<AoException>(() => matrix.getValueVector(time, 1, int.MaxValue)).errCode);
             Assert.Equal(3, matrix.getRowCount());
             Assert.Equal("time", subMatrix.getColumns("t*").Single().getName());
         }
@@ -178,6 +187,7 @@ namespace Tests
             blob.append(new byte[] { 1, 2 });
             blob.append(new byte[] { 3 });
             Assert.Equal(new byte[] { 2, 3 }, blob._get(1, 2));
+            Assert.Equal(ErrorCode.AO_INVALID_LENGTH, Assert.Throws<AoException>(() => blob._get(1, int.MaxValue)).errCode);
             Blob other = session.createBlob();
             other._set(new byte[] { 1, 2, 3 });
             Assert.True(blob.compare(other));
@@ -190,7 +200,7 @@ namespace Tests
         {
             AoSession session = Session("job10");
             session.startTransaction();
-            session.getApplElemAccess().insertInstances(new[] { Column(2, "name", "job10 x", "job10 y", "other") });
+            ElemId[] inserted = session.getApplElemAccess().insertInstances(new[] { Column(2, "name", "job10 x", "job10 y", "other") });
             session.commitTransaction();
             var parameters = new[] { new NameValue(MaxDuration.ConstVal, Value(u => u.SetlongVal(5))) };
             Query query = session.createQueryEvaluator().createQuery("SELECT name FROM Measurement WHERE name LIKE 'job10*'", parameters);
@@ -198,6 +208,9 @@ namespace Tests
             query.executeQuery(parameters);
             Assert.Equal(new[] { "job10 x", "job10 y" }, query.getTable().Single().value.u.GetstringVal());
             Assert.Equal(2, query.getInstances().getCount());
+            QueryEvaluator evaluator = session.createQueryEvaluator();
+            Assert.Equal(new[] { "job10 x" }, evaluator.getTable("SELECT name FROM Measurement WHERE id = '" + Id(inserted[0].iid) + "'", parameters).Single().value.u.GetstringVal());
+            Assert.Equal(ErrorCode.AO_QUERY_INVALID, Assert.Throws<AoException>(() => evaluator.getTable("SELECT name FROM Measurement WHERE name = 5", parameters)).errCode);
             var byName = new QueryStructureExt(new[] { new SelAIDNameUnitId(new AIDName(Id(2), "name"), Id(0), AggrFunc.NONE) }, new SelOrder[0]);
             ResultSetExt pages = session.getApplElemAccess().getInstancesExt(byName, 1)[0];
             Assert.Single(pages.firstElems[0].values[0].value.u.GetstringVal());

@@ -34,9 +34,9 @@ namespace OdsServer
 
         public void CheckRange(int startPoint, int count)
         {
-            if (startPoint < 0 || count < 0 || startPoint + count > Values.Count)
+            if (startPoint < 0 || count < 0 || (long)startPoint + count > Values.Count)
             {
-                throw Ao(ErrorCode.AO_INVALID_COUNT, "points " + startPoint + " to " + (startPoint + count) + " lie outside " + Name + " of " + Values.Count);
+                throw Ao(ErrorCode.AO_INVALID_COUNT, "points " + startPoint + " to " + ((long)startPoint + count) + " lie outside " + Name + " of " + Values.Count);
             }
         }
 
@@ -161,7 +161,7 @@ namespace OdsServer
         {
             foreach (NameValue point in value)
             {
-                object item = Value(point.value.u);
+                object item = point.value.flag == 0 ? null : Value(point.value.u);
                 Column(point.valName).Write(_set, meaPoint, Values(point.value.u.Discriminator, new List<object> { item }));
             }
         }

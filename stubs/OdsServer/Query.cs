@@ -61,6 +61,7 @@ namespace OdsServer
             {
                 return false;
             }
+            value = value is T_LONGLONG ? L((T_LONGLONG)value) : value;
             if (op == "LIKE")
             {
                 return Like(text.Trim('\''), value.ToString());
@@ -72,7 +73,7 @@ namespace OdsServer
             }
             else
             {
-                double number = value is T_LONGLONG ? L((T_LONGLONG)value) : Convert.ToDouble(value, CultureInfo.InvariantCulture);
+                double number = Convert.ToDouble(value, CultureInfo.InvariantCulture);
                 order = number.CompareTo(double.Parse(text, CultureInfo.InvariantCulture));
             }
             switch (op)
@@ -133,7 +134,14 @@ namespace OdsServer
         public QueryServant Run(NameValue[] @params)
         {
             QueryEvaluatorServant.Check(@params);
-            _result = _select();
+            try
+            {
+                _result = _select();
+            }
+            catch (FormatException)
+            {
+                throw Ao(ErrorCode.AO_QUERY_INVALID, "the query compares a text with a number");
+            }
             return this;
         }
 

@@ -66,7 +66,7 @@ namespace OdsServer
         public static bool Like(string pattern, string name)
         {
             string regex = "^" + Regex.Escape(pattern ?? "*").Replace("\\*", ".*").Replace("\\?", ".") + "$";
-            return Regex.IsMatch(name, regex);
+            return Regex.IsMatch(name ?? "", regex);
         }
 
         public static long L(T_LONGLONG value)

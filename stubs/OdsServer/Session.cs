@@ -304,9 +304,9 @@ namespace OdsServer
 
         public byte[] get(int offset, int length)
         {
-            if (offset < 0 || length < 0 || offset + length > _content.Count)
+            if (offset < 0 || length < 0 || (long)offset + length > _content.Count)
             {
-                throw Ao(ErrorCode.AO_INVALID_LENGTH, "bytes " + offset + " to " + (offset + length) + " lie outside a blob of " + _content.Count);
+                throw Ao(ErrorCode.AO_INVALID_LENGTH, "bytes " + offset + " to " + ((long)offset + length) + " lie outside a blob of " + _content.Count);
             }
             return _content.GetRange(offset, length).ToArray();
         }
