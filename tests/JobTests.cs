@@ -223,6 +223,8 @@ namespace Tests
             var parameters = new[] { new NameValue(QueryResultType.ConstVal, Value(u => u.SetlongVal(QueryResultTypeDEFAULT.ConstVal))),
                 new NameValue(MaxDuration.ConstVal, Value(u => u.SetlongVal(MaxDurationDEFAULT.ConstVal))) };
             Assert.Equal("name", Session("job12").createQueryEvaluator().getTable("SELECT name FROM User", parameters).Single().valName);
+            var longlongDuration = new[] { new NameValue(MaxDuration.ConstVal, Value(u => u.SetlonglongVal(Id(10)))) };
+            Assert.Equal("name", Session("job12").createQueryEvaluator().getTable("SELECT name FROM User", longlongDuration).Single().valName);
         }
 
         [Fact]

@@ -92,7 +92,8 @@ namespace OdsServer
         {
             foreach (NameValue parameter in @params ?? new NameValue[0])
             {
-                long value = Convert.ToInt64(Value(parameter.value.u));
+                object given = Value(parameter.value.u);
+                long value = given is T_LONGLONG ? L((T_LONGLONG)given) : Convert.ToInt64(given);
                 if (parameter.valName == QueryResultType.ConstVal)
                 {
                     if (value != QueryResultTypeDEFAULT.ConstVal)
