@@ -110,10 +110,10 @@ namespace org.asam.ods {
         /// </summary>
         public override void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) {
             base.GetObjectData(info, context);
-            info.AddValue("errCode", (object)errCode, typeof(ErrorCode));
-            info.AddValue("sevFlag", (object)sevFlag, typeof(SeverityFlag));
-            info.AddValue("minorCode", (object)minorCode, typeof(int));
-            info.AddValue("reason", (object)reason, typeof(string));
+            info.AddValue("errCode", errCode, typeof(ErrorCode));
+            info.AddValue("sevFlag", sevFlag, typeof(SeverityFlag));
+            info.AddValue("minorCode", minorCode, typeof(int));
+            info.AddValue("reason", reason, typeof(string));
         }
         /// <summary>
         /// Reverse of GetObjectData: base state first, then the four fields by the same keys. Each
@@ -155,7 +155,7 @@ namespace org.asam.ods {
     /// Entry point of the remote object graph. Every member is a proxy call to the server:
     /// newSession returns a session reference, and the other four calls return strings.
     /// </summary>
-    [Ch.Elca.Iiop.Idl.InterfaceTypeAttribute((Ch.Elca.Iiop.Idl.IdlTypeInterface)0)]
+    [Ch.Elca.Iiop.Idl.InterfaceTypeAttribute(Ch.Elca.Iiop.Idl.IdlTypeInterface.ConcreteInterface)]
     [Ch.Elca.Iiop.Idl.RepositoryIDAttribute("IDL:org/asam/ods/AoFactory:1.0")]
     public interface AoFactory : Ch.Elca.Iiop.Idl.IIdlEntity {
         /// <summary>
@@ -200,7 +200,7 @@ namespace org.asam.ods {
     /// network round trip.
     /// </summary>
     [Ch.Elca.Iiop.Idl.RepositoryIDAttribute("IDL:org/asam/ods/AoSession:1.0")]
-    [Ch.Elca.Iiop.Idl.InterfaceTypeAttribute((Ch.Elca.Iiop.Idl.IdlTypeInterface)0)]
+    [Ch.Elca.Iiop.Idl.InterfaceTypeAttribute(Ch.Elca.Iiop.Idl.IdlTypeInterface.ConcreteInterface)]
     public interface AoSession : Ch.Elca.Iiop.Idl.IIdlEntity {
         [Ch.Elca.Iiop.Idl.FromIdlNameAttribute("abortTransaction")]
         [Ch.Elca.Iiop.Idl.ThrowsIdlExceptionAttribute(typeof(org.asam.ods.AoException))]
@@ -341,7 +341,7 @@ namespace org.asam.ods {
     /// getInstances, getInstancesExt and the value matrix calls, writes through insertInstances,
     /// updateInstances, deleteInstances and setRelInst, and permissions through the Rights methods.
     /// </summary>
-    [Ch.Elca.Iiop.Idl.InterfaceTypeAttribute((Ch.Elca.Iiop.Idl.IdlTypeInterface)0)]
+    [Ch.Elca.Iiop.Idl.InterfaceTypeAttribute(Ch.Elca.Iiop.Idl.IdlTypeInterface.ConcreteInterface)]
     [Ch.Elca.Iiop.Idl.RepositoryIDAttribute("IDL:org/asam/ods/ApplElemAccess:1.0")]
     public interface ApplElemAccess : Ch.Elca.Iiop.Idl.IIdlEntity {
         /// <summary>
@@ -481,7 +481,7 @@ namespace org.asam.ods {
     /// setter writes one property in its own round trip, so changing several properties takes
     /// several calls.
     /// </summary>
-    [Ch.Elca.Iiop.Idl.InterfaceTypeAttribute((Ch.Elca.Iiop.Idl.IdlTypeInterface)0)]
+    [Ch.Elca.Iiop.Idl.InterfaceTypeAttribute(Ch.Elca.Iiop.Idl.IdlTypeInterface.ConcreteInterface)]
     [Ch.Elca.Iiop.Idl.RepositoryIDAttribute("IDL:org/asam/ods/ApplicationAttribute:1.0")]
     public interface ApplicationAttribute : Ch.Elca.Iiop.Idl.IIdlEntity {
         /// <summary>
