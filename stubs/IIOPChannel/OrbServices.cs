@@ -67,7 +67,7 @@ namespace omg.org.CORBA
             string host = address.Substring(0, address.LastIndexOf(':') < 0 ? address.Length : address.LastIndexOf(':')).Trim('[', ']');
             if (!IsThisMachine(host))
             {
-                throw new System.Net.Sockets.SocketException(10061);
+                throw new System.Net.Sockets.SocketException((int)System.Net.Sockets.SocketError.ConnectionRefused);
             }
             return new ServantProxy(typeof(IIdlEntity), Find(url.Substring(slash + 1))).GetTransparentProxy();
         }
@@ -102,11 +102,11 @@ namespace omg.org.CORBA
                     {
                         continue;
                     }
-                    foreach (ServantAttribute servantAt in assembly.GetCustomAttributes(typeof(ServantAttribute), false))
+                    foreach (ServantAttribute attribute in assembly.GetCustomAttributes(typeof(ServantAttribute), false))
                     {
-                        if (servantAt.ObjectKey == key)
+                        if (attribute.ObjectKey == key)
                         {
-                            servant = (IServant)Activator.CreateInstance(servantAt.ServantType);
+                            servant = (IServant)Activator.CreateInstance(attribute.ServantType);
                             _servants[key] = servant;
                             return servant;
                         }

@@ -27,14 +27,14 @@ namespace OdsServer
             _store = store;
             Element = element;
             Id = id;
-            Values["id"] = T(id);
+            Values["id"] = ToLongLong(id);
         }
 
         public string getName() { return (string)Values["name"]; }
-        public T_LONGLONG getId() { return T(Id); }
+        public T_LONGLONG getId() { return ToLongLong(Id); }
         public object getApplicationElement() { return Element; }
         public void destroy() { }
-        public T_LONGLONG compare(InstanceServant compIeObj) { return T(Id.CompareTo(compIeObj.Id)); }
+        public T_LONGLONG compare(InstanceServant compIeObj) { return ToLongLong(Id.CompareTo(compIeObj.Id)); }
 
         public NameValueUnit getValue(string attrName)
         {
@@ -190,7 +190,7 @@ namespace OdsServer
 
         public object[] getColumns(string colPattern) { return Columns.Where(c => Like(colPattern, c.Name)).ToArray(); }
         public string[] listColumns(string colPattern) { return Columns.Where(c => Like(colPattern, c.Name)).Select(c => c.Name).ToArray(); }
-        public object getValueMatrix() { return Upcast("AoSubMatrix") == this ? new ValueMatrixServant(this, ValueMatrixMode.STORAGE) : null; }
+        public object getValueMatrix() { Upcast("AoSubMatrix"); return new ValueMatrixServant(this, ValueMatrixMode.STORAGE); }
 
         public object getValueMatrixInMode(ValueMatrixMode vmMode)
         {
@@ -212,20 +212,20 @@ namespace OdsServer
 
         public static void SetRights(List<ACL> acl, long usergroupId, int rights, RightsSet _set)
         {
-            int old = acl.Where(a => L(a.usergroupId) == usergroupId).Select(a => a.rights).FirstOrDefault();
-            acl.RemoveAll(a => L(a.usergroupId) == usergroupId);
+            int old = acl.Where(a => ToLong(a.usergroupId) == usergroupId).Select(a => a.rights).FirstOrDefault();
+            acl.RemoveAll(a => ToLong(a.usergroupId) == usergroupId);
             int now = _set == RightsSet.SET_RIGHT ? rights : _set == RightsSet.ADD_RIGHT ? old | rights : old & ~rights;
             if (now != 0)
             {
-                acl.Add(new ACL(T(usergroupId), now));
+                acl.Add(new ACL(ToLongLong(usergroupId), now));
             }
         }
 
         public static void SetInitialRights(List<InitialRight> list, long usergroupId, int rights, T_LONGLONG refAid, RightsSet _set)
         {
-            var acl = list.Where(r => L(r.refAid) == L(refAid)).Select(r => new ACL(r.usergroupId, r.rights)).ToList();
+            var acl = list.Where(r => ToLong(r.refAid) == ToLong(refAid)).Select(r => new ACL(r.usergroupId, r.rights)).ToList();
             SetRights(acl, usergroupId, rights, _set);
-            list.RemoveAll(r => L(r.refAid) == L(refAid));
+            list.RemoveAll(r => ToLong(r.refAid) == ToLong(refAid));
             list.AddRange(acl.Select(a => new InitialRight(a.rights, a.usergroupId, refAid)));
         }
 
@@ -247,7 +247,7 @@ namespace OdsServer
         {
             _store.CheckWrite();
             var created = new List<ElemId>();
-            foreach (var group in val.GroupBy(v => L(v.attr.aid)))
+            foreach (var group in val.GroupBy(v => ToLong(v.attr.aid)))
             {
                 ApplElemServant element = _store.Model.Element(group.Key);
                 var columns = Columns(element, group);
@@ -260,9 +260,9 @@ namespace OdsServer
                     }
                     foreach (InitialRight right in _session.CurrentInitialRights)
                     {
-                        instance.setInitialRights(_store.Find(4, L(right.usergroupId)), right.rights, right.refAid, RightsSet.ADD_RIGHT);
+                        instance.setInitialRights(_store.Find(4, ToLong(right.usergroupId)), right.rights, right.refAid, RightsSet.ADD_RIGHT);
                     }
-                    created.Add(new ElemId(T(element.Aid), instance.getId()));
+                    created.Add(new ElemId(ToLongLong(element.Aid), instance.getId()));
                 }
             }
             return created.ToArray();
@@ -272,7 +272,7 @@ namespace OdsServer
         public void updateInstances(AIDNameValueSeqUnitId[] val)
         {
             _store.CheckWrite();
-            foreach (var group in val.GroupBy(v => L(v.attr.aid)))
+            foreach (var group in val.GroupBy(v => ToLong(v.attr.aid)))
             {
                 ApplElemServant element = _store.Model.Element(group.Key);
                 var columns = Columns(element, group);
@@ -283,7 +283,7 @@ namespace OdsServer
                 }
                 for (int row = 0; row < ids.Value.Length; row++)
                 {
-                    InstanceServant instance = _store.Find(element.Aid, L((T_LONGLONG)ids.Value[row]));
+                    InstanceServant instance = _store.Find(element.Aid, ToLong((T_LONGLONG)ids.Value[row]));
                     foreach (var column in columns.Where(c => c.Key.Name != "id"))
                     {
                         instance.Set(column.Key, column.Value[row], group.First(v => v.attr.aaName == column.Key.Name).values.u.Discriminator);
@@ -295,21 +295,21 @@ namespace OdsServer
         public void deleteInstances(T_LONGLONG aid, T_LONGLONG[] instIds)
         {
             _store.CheckWrite();
-            List<InstanceServant> doomed = instIds.Select(id => _store.Find(L(aid), L(id))).ToList();
+            List<InstanceServant> doomed = instIds.Select(id => _store.Find(ToLong(aid), ToLong(id))).ToList();
             _store.Instances = _store.Instances.Except(doomed).ToList();
             _store.Links = _store.Links.Where(l => !doomed.Contains(l.From) && !doomed.Contains(l.To)).ToList();
         }
 
         public T_LONGLONG[] getRelInst(ElemId elem, string relName)
         {
-            InstanceServant instance = _store.Find(L(elem.aid), L(elem.iid));
+            InstanceServant instance = _store.Find(ToLong(elem.aid), ToLong(elem.iid));
             return _store.Related(instance, (r, forward) => (forward ? r.Name : r.InverseName) == relName).Select(i => i.getId()).ToArray();
         }
 
         public void setRelInst(ElemId elem, string relName, T_LONGLONG[] instIds, SetType type)
         {
             _store.CheckWrite();
-            InstanceServant instance = _store.Find(L(elem.aid), L(elem.iid));
+            InstanceServant instance = _store.Find(ToLong(elem.aid), ToLong(elem.iid));
             ApplRelServant relation = _store.Model.Relations.FirstOrDefault(r => (r.Elem1 == instance.Element && r.Name == relName) || (r.Elem2 == instance.Element && r.InverseName == relName));
             if (relation == null)
             {
@@ -325,7 +325,7 @@ namespace OdsServer
             }
             foreach (T_LONGLONG id in instIds)
             {
-                _store.Relate(relation, instance, _store.Find(other.Aid, L(id)), type != SetType.REMOVE);
+                _store.Relate(relation, instance, _store.Find(other.Aid, ToLong(id)), type != SetType.REMOVE);
             }
         }
 
@@ -334,51 +334,51 @@ namespace OdsServer
 
         public void setElementRights(T_LONGLONG aid, T_LONGLONG usergroupId, int rights, RightsSet _set)
         {
-            SetRights(Rights("element " + _store.Model.Element(L(aid)).Aid), L(usergroupId), rights, _set);
+            SetRights(Rights("element " + _store.Model.Element(ToLong(aid)).Aid), ToLong(usergroupId), rights, _set);
         }
 
-        public ACL[] getElementRights(T_LONGLONG aid) { return Rights("element " + _store.Model.Element(L(aid)).Aid).ToArray(); }
+        public ACL[] getElementRights(T_LONGLONG aid) { return Rights("element " + _store.Model.Element(ToLong(aid)).Aid).ToArray(); }
 
         public void setAttributeRights(T_LONGLONG aid, string attrName, T_LONGLONG usergroupId, int rights, RightsSet _set)
         {
-            _store.Model.Element(L(aid)).Attribute(attrName).setRights(_store.Find(4, L(usergroupId)), rights, _set);
+            _store.Model.Element(ToLong(aid)).Attribute(attrName).setRights(_store.Find(4, ToLong(usergroupId)), rights, _set);
         }
 
-        public ACL[] getAttributeRights(T_LONGLONG aid, string attrName) { return _store.Model.Element(L(aid)).Attribute(attrName).getRights(); }
+        public ACL[] getAttributeRights(T_LONGLONG aid, string attrName) { return _store.Model.Element(ToLong(aid)).Attribute(attrName).getRights(); }
 
         public void setInstanceRights(T_LONGLONG aid, T_LONGLONG[] instIds, T_LONGLONG usergroupId, int rights, RightsSet _set)
         {
             foreach (T_LONGLONG iid in instIds)
             {
-                _store.Find(L(aid), L(iid)).setRights(_store.Find(4, L(usergroupId)), rights, _set);
+                _store.Find(ToLong(aid), ToLong(iid)).setRights(_store.Find(4, ToLong(usergroupId)), rights, _set);
             }
         }
 
-        public ACL[] getInstanceRights(T_LONGLONG aid, T_LONGLONG iid) { return _store.Find(L(aid), L(iid)).getRights(); }
+        public ACL[] getInstanceRights(T_LONGLONG aid, T_LONGLONG iid) { return _store.Find(ToLong(aid), ToLong(iid)).getRights(); }
 
         public void setElementInitialRights(T_LONGLONG aid, T_LONGLONG usergroupId, int rights, T_LONGLONG refAid, RightsSet _set)
         {
-            SetInitialRights(InitialRights("element " + _store.Model.Element(L(aid)).Aid), L(usergroupId), rights, refAid, _set);
+            SetInitialRights(InitialRights("element " + _store.Model.Element(ToLong(aid)).Aid), ToLong(usergroupId), rights, refAid, _set);
         }
 
-        public InitialRight[] getElementInitialRights(T_LONGLONG aid) { return InitialRights("element " + _store.Model.Element(L(aid)).Aid).ToArray(); }
+        public InitialRight[] getElementInitialRights(T_LONGLONG aid) { return InitialRights("element " + _store.Model.Element(ToLong(aid)).Aid).ToArray(); }
 
         public void setInstanceInitialRights(T_LONGLONG aid, T_LONGLONG[] instIds, T_LONGLONG usergroupId, int rights, T_LONGLONG refAid, RightsSet _set)
         {
             foreach (T_LONGLONG iid in instIds)
             {
-                _store.Find(L(aid), L(iid)).setInitialRights(_store.Find(4, L(usergroupId)), rights, refAid, _set);
+                _store.Find(ToLong(aid), ToLong(iid)).setInitialRights(_store.Find(4, ToLong(usergroupId)), rights, refAid, _set);
             }
         }
 
-        public InitialRight[] getInstanceInitialRights(T_LONGLONG aid, T_LONGLONG iid) { return _store.Find(L(aid), L(iid)).getInitialRights(); }
+        public InitialRight[] getInstanceInitialRights(T_LONGLONG aid, T_LONGLONG iid) { return _store.Find(ToLong(aid), ToLong(iid)).getInitialRights(); }
 
         public void setInitialRightReference(T_LONGLONG aid, string refName, RightsSet _set)
         {
             List<string> references;
-            if (!_store.InitialRightReferences.TryGetValue(_store.Model.Element(L(aid)).Aid, out references))
+            if (!_store.InitialRightReferences.TryGetValue(_store.Model.Element(ToLong(aid)).Aid, out references))
             {
-                _store.InitialRightReferences[L(aid)] = references = new List<string>();
+                _store.InitialRightReferences[ToLong(aid)] = references = new List<string>();
             }
             if (_set == RightsSet.SET_RIGHT)
             {
@@ -394,7 +394,7 @@ namespace OdsServer
         public string[] getInitialRightReference(T_LONGLONG aid)
         {
             List<string> references;
-            return _store.InitialRightReferences.TryGetValue(_store.Model.Element(L(aid)).Aid, out references) ? references.ToArray() : new string[0];
+            return _store.InitialRightReferences.TryGetValue(_store.Model.Element(ToLong(aid)).Aid, out references) ? references.ToArray() : new string[0];
         }
 
         private List<InstanceServant> Select(long aid, SelOrder[] orderBy, int how_many)
@@ -413,20 +413,20 @@ namespace OdsServer
         }
 
         private static readonly IComparer<object> Comparer = Comparer<object>.Create((a, b) =>
-            a is T_LONGLONG ? L((T_LONGLONG)a).CompareTo(L((T_LONGLONG)b)) : System.Collections.Comparer.Default.Compare(a, b));
+            a is T_LONGLONG ? ToLong((T_LONGLONG)a).CompareTo(ToLong((T_LONGLONG)b)) : System.Collections.Comparer.Default.Compare(a, b));
 
         public static NameValueSeqUnitId Column(ApplAttrServant attribute, IEnumerable<InstanceServant> rows)
         {
-            return new NameValueSeqUnitId(attribute.Name, Values(attribute.Type, rows.Select(i => i.Values.ContainsKey(attribute.Name) ? i.Values[attribute.Name] : null).ToList()), attribute.getUnit());
+            return new NameValueSeqUnitId(attribute.Name, ValueSeq(attribute.Type, rows.Select(i => i.Values.ContainsKey(attribute.Name) ? i.Values[attribute.Name] : null).ToList()), attribute.getUnit());
         }
 
         public ElemResultSet[] getInstances(QueryStructure aoq, int how_many)
         {
-            return aoq.anuSeq.GroupBy(a => L(a.attr.aid)).Select(group =>
+            return aoq.anuSeq.GroupBy(a => ToLong(a.attr.aid)).Select(group =>
             {
                 ApplElemServant element = _store.Model.Element(group.Key);
                 List<InstanceServant> rows = Select(group.Key, aoq.orderBy, how_many);
-                return new ElemResultSet(T(group.Key), group.Select(a => Column(element.Attribute(a.attr.aaName), rows)).ToArray());
+                return new ElemResultSet(ToLongLong(group.Key), group.Select(a => Column(element.Attribute(a.attr.aaName), rows)).ToArray());
             }).ToArray();
         }
 
@@ -435,7 +435,7 @@ namespace OdsServer
             NameValueSeqUnitId column = Column(attribute, rows);
             object[] values = Items(column.value).Where(v => v != null).ToArray();
             Func<DataType, object, NameValueSeqUnitId> one = (type, value) =>
-                new NameValueSeqUnitId(attribute.Name, Values(type, value == null ? new object[0] : new[] { value }), column.unitId);
+                new NameValueSeqUnitId(attribute.Name, ValueSeq(type, value == null ? new object[0] : new[] { value }), column.unitId);
             try
             {
                 switch (function)
@@ -459,7 +459,7 @@ namespace OdsServer
         /// <summary>firstElems holds up to how_many rows; restElems hands on the rest, how_many rows a step.</summary>
         public object[] getInstancesExt(QueryStructureExt aoq, int how_many)
         {
-            return aoq.anuSeq.GroupBy(a => L(a.attr.aid)).Select(group =>
+            return aoq.anuSeq.GroupBy(a => ToLong(a.attr.aid)).Select(group =>
             {
                 ApplElemServant element = _store.Model.Element(group.Key);
                 List<InstanceServant> rows = Select(group.Key, aoq.orderBy, 0);
@@ -469,7 +469,7 @@ namespace OdsServer
                 for (int start = 0; start == 0 || start < rows.Count; start += step)
                 {
                     List<InstanceServant> page = rows.Skip(start).Take(step).ToList();
-                    pages.Add(new ElemResultSetExt(T(group.Key), group.Select(a => Aggregate(element.Attribute(a.attr.aaName), a.aggregate, page)).ToArray()));
+                    pages.Add(new ElemResultSetExt(ToLongLong(group.Key), group.Select(a => Aggregate(element.Attribute(a.attr.aaName), a.aggregate, page)).ToArray()));
                 }
                 return (object)new { firstElems = new[] { pages[0] }, restElems = new IteratorServant(typeof(ElemResultSetExtSeqIterator), pages.Skip(1).Cast<object>()) };
             }).ToArray();

@@ -43,7 +43,7 @@ namespace OdsServer
         public TS_ValueSeq Read(int startPoint, int count)
         {
             CheckRange(startPoint, count);
-            return Servant.Values(Type, Values.GetRange(startPoint, count));
+            return ValueSeq(Type, Values.GetRange(startPoint, count));
         }
 
         public void Write(SetType set, int startPoint, TS_ValueSeq value)
@@ -162,7 +162,7 @@ namespace OdsServer
             foreach (NameValue point in value)
             {
                 object item = point.value.flag == 0 ? null : Value(point.value.u);
-                Column(point.valName).Write(_set, meaPoint, Values(point.value.u.Discriminator, new List<object> { item }));
+                Column(point.valName).Write(_set, meaPoint, ValueSeq(point.value.u.Discriminator, new List<object> { item }));
             }
         }
     }

@@ -38,7 +38,7 @@ namespace OdsServer
 
         private BaseElementServant Base(string type, bool topLevel, params string[] attributes)
         {
-            var element = new BaseElementServant(this, type, topLevel, attributes);
+            var element = new BaseElementServant(type, topLevel, attributes);
             BaseElements.Add(element);
             return element;
         }
@@ -65,8 +65,8 @@ namespace OdsServer
         public ApplicationStructureValue StructureValue()
         {
             return new ApplicationStructureValue(
-                Elements.Select(e => new ApplElem(Servant.T(e.Aid), e.Base.Type, e.Name, e.Attributes.Select(a => a.Value()).ToArray())).ToArray(),
-                Relations.Select(r => new ApplRel(Servant.T(r.Elem1.Aid), Servant.T(r.Elem2.Aid), r.Name, r.InverseName, r.Base.Name, r.Base.InverseName,
+                Elements.Select(e => new ApplElem(Servant.ToLongLong(e.Aid), e.Base.Type, e.Name, e.Attributes.Select(a => a.Value()).ToArray())).ToArray(),
+                Relations.Select(r => new ApplRel(Servant.ToLongLong(r.Elem1.Aid), Servant.ToLongLong(r.Elem2.Aid), r.Name, r.InverseName, r.Base.Name, r.Base.InverseName,
                     RelationType.FATHER_CHILD, r.Base.getRelationRange(), r.Base.getInverseRelationRange())).ToArray());
         }
     }
@@ -128,7 +128,7 @@ namespace OdsServer
         public readonly List<BaseAttributeServant> Attributes;
         public readonly List<BaseRelationServant> Relations = new List<BaseRelationServant>();
 
-        public BaseElementServant(Model model, string type, bool topLevel, string[] attributes) : base(typeof(BaseElement))
+        public BaseElementServant(string type, bool topLevel, string[] attributes) : base(typeof(BaseElement))
         {
             Type = type;
             TopLevel = topLevel;
@@ -283,7 +283,7 @@ namespace OdsServer
 
         public ApplAttr Value()
         {
-            return new ApplAttr(Name, BaseName ?? "", Type, Type == DataType.DT_STRING ? 254 : 0, BaseName != null, BaseName == "id", T(Unit == null ? 0 : 1));
+            return new ApplAttr(Name, BaseName ?? "", Type, Type == DataType.DT_STRING ? 254 : 0, BaseName != null, BaseName == "id", ToLongLong(Unit == null ? 0 : 1));
         }
 
         public string getName() { return Name; }

@@ -61,7 +61,7 @@ namespace OdsServer
             {
                 return false;
             }
-            value = value is T_LONGLONG ? L((T_LONGLONG)value) : value;
+            value = value is T_LONGLONG ? ToLong((T_LONGLONG)value) : value;
             if (op == "LIKE")
             {
                 return Like(text.Trim('\''), value.ToString());
@@ -93,7 +93,7 @@ namespace OdsServer
             foreach (NameValue parameter in @params ?? new NameValue[0])
             {
                 object given = Value(parameter.value.u);
-                long value = given is T_LONGLONG ? L((T_LONGLONG)given) : Convert.ToInt64(given);
+                long value = given is T_LONGLONG ? ToLong((T_LONGLONG)given) : Convert.ToInt64(given);
                 if (parameter.valName == QueryResultType.ConstVal)
                 {
                     if (value != QueryResultTypeDEFAULT.ConstVal)

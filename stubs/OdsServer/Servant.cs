@@ -69,12 +69,12 @@ namespace OdsServer
             return Regex.IsMatch(name ?? "", regex);
         }
 
-        public static long L(T_LONGLONG value)
+        public static long ToLong(T_LONGLONG value)
         {
             return ((long)value.high << 32) | (uint)value.low;
         }
 
-        public static T_LONGLONG T(long value)
+        public static T_LONGLONG ToLongLong(long value)
         {
             return new T_LONGLONG((int)(value >> 32), (int)value);
         }
@@ -115,7 +115,7 @@ namespace OdsServer
             return new TS_Value(Union<TS_Union>(type, value), (short)(value == null ? 0 : 15));
         }
 
-        public static TS_ValueSeq Values(DataType type, IList<object> values)
+        public static TS_ValueSeq ValueSeq(DataType type, IList<object> values)
         {
             Type element = Arm(typeof(TS_UnionSeq), "Get", type).ReturnType.GetElementType();
             Array items = Array.CreateInstance(element, values.Count);

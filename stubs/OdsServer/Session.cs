@@ -277,7 +277,7 @@ namespace OdsServer
         public EnumerationAttributeStructure[] getEnumerationAttributes()
         {
             return _store.Model.Elements.SelectMany(e => e.Attributes.Where(a => a.Type == DataType.DT_ENUM)
-                .Select(a => new EnumerationAttributeStructure(T(e.Aid), a.Name, ((EnumServant)a.getEnumerationDefinition()).getName()))).ToArray();
+                .Select(a => new EnumerationAttributeStructure(ToLongLong(e.Aid), a.Name, ((EnumServant)a.getEnumerationDefinition()).getName()))).ToArray();
         }
 
         public EnumerationStructure[] getEnumerationStructure()
