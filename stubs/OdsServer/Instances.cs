@@ -190,7 +190,7 @@ namespace OdsServer
 
         public object[] getColumns(string colPattern) { return Columns.Where(c => Like(colPattern, c.Name)).ToArray(); }
         public string[] listColumns(string colPattern) { return Columns.Where(c => Like(colPattern, c.Name)).Select(c => c.Name).ToArray(); }
-        public object getValueMatrix() { Upcast("AoSubMatrix"); return new ValueMatrixServant(this, ValueMatrixMode.STORAGE); }
+        public object getValueMatrix() { return getValueMatrixInMode(ValueMatrixMode.STORAGE); }
 
         public object getValueMatrixInMode(ValueMatrixMode vmMode)
         {
